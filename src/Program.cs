@@ -23,7 +23,7 @@ namespace Pixabay_Wallpaper
         static System.Windows.Forms.Timer _tmrGetPictures;
         static PicturesList      _pictures = null;
 
-        public const string BaseURL = @"http://meltenor.ro/projects/Pixabay Wallpaper/";
+        public static readonly string BaseURL = Environment.GetEnvironmentVariable("PIXABAY_WALLPAPER_URL") ?? @"http://meltenor.ro/projects/Pixabay Wallpaper/";
 
         /// <summary>
         /// The main entry point for the application.
