@@ -122,12 +122,14 @@ namespace Pixabay_Wallpaper
                 {
                     _systrayIcon.Text = "Refreshing pictures list. Please wait...";
                     
-                    // refresh pictures
-                    _pictures = Pixabay.GetPictures(_settings.Category, _settings.Tags);
+                    // refresh pictures; when that fails the current list stays
+                    PicturesList pictures = Pixabay.GetPictures(_settings.Category, _settings.Tags);
 
-                    _tmrGetPictures.Interval = 1000; // reset in case of failure last time
-                    if (_pictures != null)
+                    // reset in case of failure last time; after a failure wait twice as long, up to 30 minutes
+                    _tmrGetPictures.Interval = pictures != null ? 1000 : Math.Min(_tmrGetPictures.Interval * 2, 30 * 60 * 1000);
+                    if (pictures != null)
                     {
+                        _pictures = pictures;
                         if (_pictures.Pictures.Count == 0)
                             _systrayIcon.Text = "No wallpaper matches your settings search criteria.";
                         else

@@ -1,8 +1,12 @@
 using NUnit.Framework;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Pixabay_Wallpaper.Tests
 {
@@ -22,15 +26,37 @@ namespace Pixabay_Wallpaper.Tests
             Assert.That(sea.Pictures.Select(p => p.ID), Is.EqualTo(new[] { "101" }));
         }
 
+        static FieldInfo Field(string name)
+        {
+            return typeof(Program).GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+        }
+
+        // Where nothing answers, GetPictures gives null, and the list timer keeps the expired list and waits twice as long each time.
         [Test]
-        public void GetPicturesGivesNullWhereNothingAnswers()
+        public void WhereNothingAnswersTheExpiredListStaysAndTheRefreshWaitsLonger()
         {
             var baseURL = typeof(Program).GetField("BaseURL");
             var address = Program.BaseURL;
+            var expired = new PicturesList { Pictures = new List<Picture>(), ExpireDate = DateTime.Now.AddSeconds(-1) };
+            var tick = typeof(Program).GetMethod("tmrGetPictures_Tick", BindingFlags.NonPublic | BindingFlags.Static);
             baseURL.SetValue(null, "http://127.0.0.1:1/");
             try
             {
                 Assert.That(Pixabay.GetPictures("", ""), Is.Null);
+
+                using (var timer = new Timer { Interval = 1000 })
+                using (var icon = new NotifyIcon())
+                {
+                    Field("_settings").SetValue(null, new Settings());
+                    Field("_systrayIcon").SetValue(null, icon);
+                    Field("_tmrGetPictures").SetValue(null, timer);
+                    Field("_pictures").SetValue(null, expired);
+                    tick.Invoke(null, new object[] { null, EventArgs.Empty });
+                    tick.Invoke(null, new object[] { null, EventArgs.Empty });
+
+                    Assert.That(Field("_pictures").GetValue(null), Is.SameAs(expired));
+                    Assert.That(timer.Interval, Is.EqualTo(4000));
+                }
             }
             finally
             {
