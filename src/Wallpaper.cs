@@ -29,15 +29,17 @@ namespace Pixabay_Wallpaper
                 // A file already present is reused rather than downloaded again.
                 if (!File.Exists(filePath))
                 {
-                    WebClient client = new WebClient();
-                    client.DownloadFile(URI, filePath);
+                    using (WebClient client = new WebClient())
+                        client.DownloadFile(URI, filePath);
                 }
 
                 // Set the wallpaper
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true);
-                key.SetValue(@"WallpaperStyle", ((int)style).ToString());
-                // TileWallpaper must be 0, or Windows tiles the image and ignores the style.
-                key.SetValue(@"TileWallpaper", @"0");
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true))
+                {
+                    key.SetValue(@"WallpaperStyle", ((int)style).ToString());
+                    // TileWallpaper must be 0, or Windows tiles the image and ignores the style.
+                    key.SetValue(@"TileWallpaper", @"0");
+                }
                 // The flags persist the change and broadcast it, so the desktop redraws now.
                 SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, filePath, SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
             }
