@@ -457,7 +457,7 @@ namespace Pixabay_Wallpaper
             {
                 using (WebClient client = new WebClient())
                 {
-                    Uri     uri = new Uri(Program.BaseURL + "wallpaper.php?cat=" + Category + "&tags=" + Tags);
+                    Uri     uri = new Uri(Program.BaseURL + "wallpaper.php?cat=" + Category + "&tags=" + Uri.EscapeDataString(Tags));
                     string  res = client.DownloadString(uri);
 
                     PicturesList pics = new JavaScriptSerializer().Deserialize<PicturesList>(res);
