@@ -233,7 +233,6 @@ namespace Pixabay_Wallpaper
 
         static void miViewOnWeb_Click(object sender, EventArgs e)
         {
-{
             try
             {
                 if (_pictures == null)
@@ -256,7 +255,6 @@ namespace Pixabay_Wallpaper
             {
                 LogException(ex);
             }
-        }
         }
 
         static void _systrayIcon_BalloonTipClicked(object sender, EventArgs e)
